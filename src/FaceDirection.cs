@@ -1,0 +1,5 @@
+public enum FaceDirection
+{
+    Left,
+    Right
+}
