@@ -77,7 +77,7 @@ public class GameObject : Object
 public struct Vector3(float x, float y)
 {
     public static readonly Vector3 zero = new(0, 0);
-    public float x = x, y = y, z;
+    public float x = x, y = y;
 }
 
 public class ParticleSystem : Component
